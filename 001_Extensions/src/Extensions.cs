@@ -122,6 +122,14 @@ namespace Extensions
 
 	}
 
+	public static class Extenstions
+	{
+		public static bool IsNullOrEmpty(string value)
+		{
+			return string.IsNullOrEmpty(value);
+		}
+	}
+
 	public enum UnderScoreType
 	{
 		UnderScore, Dash

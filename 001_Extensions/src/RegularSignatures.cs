@@ -49,10 +49,9 @@ namespace Extensions
         /* have reference operator */
         public static void LastDate(this ref System.DateTime date)
         {
-            // Moves to the last second of the month only when the date starts on day 1; for
-            // 2024-02-01 it gives 2024-02-29 23:59:59. Any other day lands one month on, minus a
-            // second.
-            date = date.AddMonths(1).AddSeconds(-1);
+            // Moves to the last second of the date's month; any day of February 2024 gives
+            // 2024-02-29 23:59:59.
+            date = date.Date.AddDays(1 - date.Day).AddMonths(1).AddSeconds(-1);
         }
 
         public static System.DateTime ToDateTime(string month, string year)
@@ -93,19 +92,11 @@ namespace Extensions
 
             foreach (var item in dates.OrderByDescending(x => x))
             {
-                // Each item is compared with the earliest date, so every entry except that one
-                // gets a trailing comma. A duplicate of the earliest date also loses its comma.
-                if (item != dates.OrderByDescending(x => x).Last())
-                {
-                    res.Append(string.Format("{0:MM/dd/yyyy},", item));
-                }
-                else
-                {
-                    res.Append(string.Format("{0:MM/dd/yyyy}", item));
-                }
+                // Every entry gets a trailing comma; RemoveLastChar drops the last one.
+                res.Append(string.Format("{0:MM/dd/yyyy},", item));
             }
 
-            return res.ToString();
+            return res.ToString().RemoveLastChar();
 
         }
 
@@ -283,7 +274,7 @@ namespace Extensions
                 case "001":
                     return "RD";
                 case "199100053":
-                    if (date < boundaryDate) return "OIC, CHIEF MSD";
+                    if (date <= boundaryDate) return "OIC, CHIEF MSD";
                     else return "CHIEF MSD";
                 case "199800063":
                     return "CHIEF LHSD";
