@@ -29,7 +29,7 @@ namespace Extensions.Tests
         [Theory]
         [InlineData(ValidateType.Max, " abcde ", "", false, false, false)]
         [InlineData(ValidateType.Between, "ab", "", false, false, false)]
-        [InlineData(ValidateType.Between, "abcd", "", false, false, false)]
+        [InlineData(ValidateType.Between, "abcde", "", false, false, false)]
         [InlineData(ValidateType.Between, "a", "", false, false, true)]
         [InlineData(ValidateType.Match, "secret ", "secret", false, false, false)]
         [InlineData(ValidateType.Match, "secret", " secret", false, false, true)]
@@ -39,7 +39,6 @@ namespace Extensions.Tests
         public void Validate_RulesTrimValueAndGuardPasswords(ValidateType type, string value, string toMatch, bool isPassword, bool hasQueryString, bool fails)
         {
             var rule = new ValidateObject { Type = type, Value = value, ToMatch = toMatch, Min = 2, Max = 5, isPassword = isPassword, hasQueryString = hasQueryString, ErrorMessage = "error" };
-            if (type == ValidateType.Between) rule.Max = 4;
 
             Assert.Equal(fails, ValidateObject.Validate(rule).Count == 1);
         }
