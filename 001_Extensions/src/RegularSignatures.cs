@@ -92,11 +92,18 @@ namespace Extensions
 
             foreach (var item in dates.OrderByDescending(x => x))
             {
-                // Every entry gets a trailing comma; RemoveLastChar drops the last one.
-                res.Append(string.Format("{0:MM/dd/yyyy},", item));
+                // Every entry after the first gets a leading comma, so equal dates stay apart.
+                if (res.Length > 0)
+                {
+                    res.Append(string.Format(",{0:MM/dd/yyyy}", item));
+                }
+                else
+                {
+                    res.Append(string.Format("{0:MM/dd/yyyy}", item));
+                }
             }
 
-            return res.ToString().RemoveLastChar();
+            return res.ToString();
 
         }
 
