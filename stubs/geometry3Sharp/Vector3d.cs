@@ -1,5 +1,5 @@
 // Stand-in for geometry3Sharp, which is not served here: only the members that
-// 001_Extensions calls.
+// Extensions calls.
 namespace g3
 {
     public struct Vector3d
