@@ -58,10 +58,9 @@ namespace Extensions
         {
             // Throws KeyNotFoundException unless month is a full English name matching the Months
             // key exactly, case included.
-            var _m = Constants.Months[month];
+            var monthNumber = Constants.Months[month];
             // A year that fails to parse becomes 0, and the DateTime constructor then throws.
-            var res = new System.DateTime(Convert.ToInt(year), _m, 1);
-            return res;
+            return new System.DateTime(Convert.ToInt(year), monthNumber, 1);
         }
 
         public static List<System.DateTime> ToDateTimeList(this object target)
@@ -123,8 +122,7 @@ namespace Extensions
         public static bool ToBool(this object target)
         {
             // Only a value that parses to 1 counts as true; "true", "2" or text all give false.
-            var int_ = target.ToInt();
-            return int_ == 1 ? true : false;
+            return target.ToInt() == 1;
 
         }
 
@@ -216,7 +214,7 @@ namespace Extensions
             }
             else
             {
-                return no_paid += 1;
+                return no_paid + 1;
             }
         }
 
